@@ -1,7 +1,6 @@
 using System;
 
 using Common;
-using Models;
 using BLL.TDAL;
 
 
@@ -15,7 +14,7 @@ namespace BLL
         /// mode.
         /// </summary>
         public static string GetSysValue(string clpara) {
-            if ("sydalin-sQQQun-sJQQQun-sQQQunValue-sWeiXin1-sWeiXin1Qdr-tbpay-mainQQ-sQQ1-sQQ1T-sQQ2-sQQ2T-sWeiXin2-sWeiXin2T-".IndexOf(clpara) > 0) {
+            if ("sydalin-sQQQun-sJQQQun-sQQQunValue-sWeiXin1-sWeiXin1Qdr-tbpay-mainQQ-sQQ1-sQQ1T-sQQ2-sQQ2T-sWeiXin2-sWeiXin2T-".IndexOf(clpara) >= 0) {
                 //公司注册数据库系统参数
                 return SysParaService.GetSysValue(clpara);
             }
