@@ -33,8 +33,7 @@ namespace BLL
 
         public int SetSysValue(string clpara, string sysValue)
         {
-            int affect = new SysParaService().SetSysValue(clpara, sysValue);
-            return affect;
+            return new SysParaService().SetSysValue(clpara, sysValue);
         }
         
         /// <summary>
